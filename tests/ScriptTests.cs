@@ -45,7 +45,7 @@ public class ScriptTests
 		TimeOut timeOut = new GameObject().AddComponent<TimeOut>();
 		timeOut.NetlOD = new GameObject();
 		timeOut.Panel = new GameObject { active = false };
-		timeOut.Women = new GameObject();
+		timeOut.Women = new GameObject { active = false };
 		timeOut.gameObject.SendMessage("Awake");
 		timeOut.onStart();
 		foreach (float deltaTime in frames)
