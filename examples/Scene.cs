@@ -43,7 +43,7 @@ for (int load = 1; load <= 2; load++)
 	timeOut.gameObject.SendMessage("Awake");
 	timeOut.onStart();
 	string shown = "";
-	for (int frame = 1; frame <= 2100; frame++)
+	for (int frame = 1; frame <= 4100; frame++)
 	{
 		timeOut.gameObject.SendMessage("Update");
 		string now = $"NetlOD {timeOut.NetlOD.active}, Panel {timeOut.Panel.active}, Women {timeOut.Women.active}, Save_save {PlayerPrefs.GetInt("Save_save", 0)}";

@@ -61,9 +61,9 @@ public class ScriptTests
 	{
 		TimeOut loading = Load(4);
 		Assert.True(loading.NetlOD.active && !loading.Panel.active);
-		TimeOut intro = Load(4, 36);
+		TimeOut intro = Load(4, 76);
 		Assert.True(!intro.NetlOD.active && intro.Panel.active && intro.Women.active);
-		Assert.False(Load(4, 36, 0.5f).Women.active);
+		Assert.False(Load(4, 76, 1).Women.active);
 		Assert.Equal(1, PlayerPrefs.GetInt("Save_save", 0));
 		Assert.False(Load(0).Women.active);
 	}

@@ -39,7 +39,6 @@ public class TimeOut : MonoBehaviour
 		
 		if((save <= 0))
 		{
-			restartTimer += Time.deltaTime;
 		
 		if(restartTimer >= restartimer)
 		{
